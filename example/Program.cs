@@ -79,12 +79,23 @@ public static class Program
         var tilt = player.transform.eulerAngles;
         Console.WriteLine($"  needle {Signed(ui.pointRotaySpeed.transform.eulerAngles.z)} | sound {On(!AudioListener.pause)}"
             + $" | craft {player.transform.position} tilt ({Signed(tilt.x)}, {Signed(tilt.y)}, {Signed(tilt.z)})"
-            + (player.isDie ? " down" : " alive"));
-        // What the screen would show of the boosts: the nearest one ahead of the craft.
-        var ahead = Array.FindAll(UnityEngine.Object.FindObjectsOfType<item>(), p => p.transform.position.z > player.transform.position.z);
-        if (ahead.Length > 0)
-            Console.WriteLine("  pickup ahead at " + ahead.MinBy(p => p.transform.position.z).transform.position);
+            + (player.isDie ? " down" : " alive") + " | camera " + CameraFolow.Instance.transform.position);
+        // What the screen would show: the nearest pickup ahead, and the blocks that come near the
+        // craft's straight path.
+        var craft = player.transform.position;
+        var pickup = UnityEngine.Object.FindObjectsOfType<item>().Where(p => p.transform.position.z > craft.z).MinBy(p => p.transform.position.z);
+        if (pickup != null)
+            Console.WriteLine("  pickup ahead at " + pickup.transform.position);
+        foreach (var block in UnityEngine.Object.FindObjectsOfType<BoxCollider>().Where(b => b.gameObject.CompareTag("die") && Near(b.transform, craft))
+            .OrderBy(b => b.transform.position.z).Take(5))
+            Console.WriteLine($"  block ahead at {block.transform.position} size {block.transform.localScale}");
     }
+
+    // A block ahead whose faces come within 20 units of the craft's straight path.
+    static bool Near(Transform block, UnityEngine.Vector3 craft) =>
+        block.position.z + block.localScale.z / 2 > craft.z && block.position.z < craft.z + 200
+        && Math.Abs(block.position.x - craft.x) < block.localScale.x / 2 + 20
+        && Math.Abs(block.position.y - craft.y) < block.localScale.y / 2 + 20;
 
     static string Signed(float angle) => (angle > 180 ? angle - 360 : angle).ToString("F1");
     static string Shown(GameObject gameObject) => gameObject.activeInHierarchy ? "shown" : "hidden";
