@@ -39,7 +39,7 @@ namespace UnityEngine
             return copy;
         }
 
-        // Every active object of a type in the loaded scene, for the tests.
+        // Every active object of a type in the loaded scene, for the host and the tests.
         public static T[] FindObjectsOfType<T>() where T : Component => Engine.Find<T>();
     }
 
