@@ -15,8 +15,7 @@ public class JobTests : Play
         GameScene.Build();
         Assert.Equal("Best: 7 KM", Ui.txtMaxScoreShow.text);
         Assert.True(AudioListener.pause);
-        Assert.True(SoundManager.Instance.imSound.transform.GetChild(0).gameObject.activeSelf);
-        Assert.False(SoundManager.Instance.imSound.transform.GetChild(1).gameObject.activeSelf);
+        Assert.Equal((true, false), SoundIcons);
     }
 
     [Fact]
@@ -175,11 +174,10 @@ public class JobTests : Play
         Assert.True(AudioListener.pause);
         GameScene.Build();
         Assert.True(AudioListener.pause);
-        Assert.True(SoundManager.Instance.imSound.transform.GetChild(0).gameObject.activeSelf);
+        Assert.Equal((true, false), SoundIcons);
         Run("sound");
         Assert.False(AudioListener.pause);
-        Assert.True(SoundManager.Instance.imSound.transform.GetChild(1).gameObject.activeSelf);
-        Assert.False(SoundManager.Instance.imSound.transform.GetChild(0).gameObject.activeSelf);
+        Assert.Equal((false, true), SoundIcons);
     }
 
     [Fact]

@@ -20,6 +20,9 @@ public abstract class Play
     protected static Uimanager Ui => Uimanager.Instance;
     protected static bool Flag(string name) => Ui.GetComponent<Animator>().GetBool(name);
     protected static Animator Gauge => Ui.transform.GetChild(0).GetComponent<Animator>();
+    // Whether the sound-off and the sound-on icon show.
+    protected static (bool off, bool on) SoundIcons =>
+        (SoundManager.Instance.imSound.transform.GetChild(0).gameObject.activeSelf, SoundManager.Instance.imSound.transform.GetChild(1).gameObject.activeSelf);
     protected static void Run(string command) => Program.Run(command);
 
     // Moves the craft straight ahead, as if it had flown there.

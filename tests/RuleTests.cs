@@ -110,7 +110,7 @@ public class RuleTests : Play
     {
         Assert.Equal((1, 0), (PlayerPrefs.GetInt("SOUND"), PlayerPrefs.GetInt("BEST")));
         Assert.False(AudioListener.pause);
-        Assert.True(SoundManager.Instance.imSound.transform.GetChild(1).gameObject.activeSelf);
+        Assert.Equal((false, true), SoundIcons);
         Assert.Equal("Best: 0 KM", Ui.txtMaxScoreShow.text);
     }
 }

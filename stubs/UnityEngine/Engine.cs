@@ -38,7 +38,7 @@ namespace UnityEngine
         {
             frames++;
             Input.NextFrame();
-            foreach (var behaviour in Live())
+            foreach (var behaviour in Find<MonoBehaviour>())
                 if (!behaviour.started)
                 {
                     behaviour.started = true;
@@ -108,12 +108,9 @@ namespace UnityEngine
                 coroutine.resumeAt = time + ((coroutine.routine.Current as WaitForSeconds)?.seconds ?? Time.deltaTime);
         }
 
-        static List<MonoBehaviour> Live() =>
-            components.OfType<MonoBehaviour>().Where(b => b.gameObject.activeInHierarchy).ToList();
-
         static void Send(string message)
         {
-            foreach (var behaviour in Live())
+            foreach (var behaviour in Find<MonoBehaviour>())
                 if (behaviour.started && behaviour.gameObject.activeInHierarchy)
                     Send(behaviour, message);
         }
