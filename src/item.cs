@@ -1,7 +1,8 @@
 /*
  * A boost pickup. While enabled, it times itself out and reshapes its trigger box. When a
  * "player"-tagged collider touches it, it plays a sound, adds 500 to the parent Player's gauge and
- * fires the HUD "add" trigger. Any disable decrements CreateMap.instance.itemAtive.
+ * fires the HUD "add" trigger. Any disable decrements CreateMap.instance.itemAtive and cancels its
+ * pending timeout and box resets, so a pickup placed again from the ring keeps only its new ones.
  */
 using UnityEngine;
 
@@ -25,6 +26,7 @@ public class item : MonoBehaviour
     private void OnDisable()
     {
         CreateMap.instance.itemAtive--;
+        CancelInvoke();
     }
     private void OnEnable()
     {

@@ -72,6 +72,14 @@ public class JobTests : Play
         Assert.Equal(gauge + 500 - 30, Craft.speedRotay, 1);
         Assert.True(SoundManager.Instance.speed.isPlaying);
         Assert.True(Gauge.GetBool("add"));
+
+        // Placed again from the ring of 20 within its first lifetime, it lives a lifetime of its own.
+        Ahead(12 * 7 * 20);
+        for (int frame = 0; frame < 300 && !pickup.gameObject.activeSelf; frame++)
+            Engine.Frame();
+        pickup.transform.position = new Vector3(0, 10000, 0);
+        Run("wait 6");
+        Assert.True(pickup.gameObject.activeSelf);
     }
 
     [Fact]

@@ -48,10 +48,8 @@ namespace UnityEngine
             Physics();
             Send("Update");
             foreach (var call in invokes.Where(call => call.due <= time + 1e-6).ToList())
-            {
-                invokes.Remove(call);
-                Send(call.owner, call.method);
-            }
+                if (invokes.Remove(call))
+                    Send(call.owner, call.method);
             foreach (var coroutine in coroutines.Where(c => c.resumeAt <= time + 1e-6).ToList())
                 if (coroutines.Contains(coroutine))
                     Step(coroutine);
@@ -91,6 +89,8 @@ namespace UnityEngine
         }
 
         internal static void Invoke(MonoBehaviour owner, string method, float delay) => invokes.Add((owner, method, time + delay));
+
+        internal static void CancelInvoke(MonoBehaviour owner) => invokes.RemoveAll(call => call.owner == owner);
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {

@@ -119,6 +119,8 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time);
 
+        public void CancelInvoke() => Engine.CancelInvoke(this);
+
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
         internal override Component CopyFor(GameObject owner)
