@@ -32,14 +32,15 @@ public class item : MonoBehaviour
     {
         // Lifetime shrinks as SpeedMove grows: 9 seconds at SpeedMove 1.
         Invoke("DelayFalse", 10 - Player.Instance.SpeedMove);
+        check = 0;
        
         Invoke("OnCheckBox", 0.1f);
         Invoke("OnCheckBox", 0.3f);
       
     }
     /// <summary>
-    /// The large box is used only while check is 0. Either branch leaves check at 1, so later calls
-    /// keep the small box.
+    /// The large box is used only while check is 0, which each enable sets. Either branch leaves
+    /// check at 1, so the later call of the pair keeps the small box.
     /// </summary>
     void OnCheckBox()
     {
