@@ -230,8 +230,9 @@ public class CreateMap : MonoBehaviour
         if (ran == 24 || ran == 25 || ran == 26)
         {
             // Stages 24 to 26 keep each cluster centre for 5 rows, so a single formation builds up
-            // in depth before a new one is picked.
-            if (AMcheck == 0 || AMcheck % 5 == 0)
+            // in depth before a new one is picked. A stage change starts on AMcheck 0 and a replay
+            // on 1, so both pick a centre on their first row.
+            if (AMcheck == 1 || AMcheck % 5 == 0)
                 posMaps22 = new Vector3(UnityEngine.Random.Range(vt.x + 50, vt.x + 250),
                     UnityEngine.Random.Range(vt.y - 40, vt.y + 80), vt.z + 30);
         }
@@ -884,12 +885,13 @@ public class CreateMap : MonoBehaviour
                                 UnityEngine.Random.Range(50, 200),
                                 UnityEngine.Random.Range(8, 30)));
                             // checkBox has already moved past ad, so checkBox - 1 is ad itself and
-                            // checkBox - 2 is the block placed just before it in this row. That
-                            // earlier block is reshaped to sit on top of the tall one as a cap.
+                            // checkBox - 2, counted round the ring, is the block placed just before
+                            // it in this row. That earlier block is reshaped to sit on top of the
+                            // tall one as a cap.
                             int d = checkBox - 2;
                             if (d < 0)
                             {
-                                d = boxList.Count - 1;
+                                d += boxList.Count;
                             }
 
                             // The cap only appears in the middle and late part of the stage.
