@@ -14,7 +14,7 @@ public class CreateMap : MonoBehaviour
     private float checkDistin;
     private float PointJump;
     public int itemAtive;
-    private int checkBox;
+    private int indexBox;
     private int indexItem;
     List<GameObject> boxList = new List<GameObject>();
     List<GameObject> item = new List<GameObject>();
@@ -37,7 +37,7 @@ public class CreateMap : MonoBehaviour
         // object's first frame.
         instance = this;
         // The pool is filled once. Create and CreateOnPlay both take blocks only through the
-        // checkBox ring, so the 1000 blocks here are all the blocks the course ever uses.
+        // indexBox ring, so the 1000 blocks here are all the blocks the course ever uses.
         for (int i = 0; i < 1000; i++)
         {
             boxList.Add(Instantiate(box));
@@ -94,15 +94,15 @@ public class CreateMap : MonoBehaviour
             {
                 for (int x = 0; x < 30; x++)
                 {
-                    // The pool is a ring. checkBox always points at the oldest placed block, which
+                    // The pool is a ring. indexBox always points at the oldest placed block, which
                     // is taken, moved and reused, so nothing is destroyed or instantiated after
                     // Start. Once more than 1000 blocks have been placed, the earliest ones jump
                     // ahead to the new positions.
-                    var ad = boxList[checkBox];
-                    checkBox += 1;
-                    if (checkBox == boxList.Count)
+                    var ad = boxList[indexBox];
+                    indexBox += 1;
+                    if (indexBox == boxList.Count)
                     {
-                        checkBox = 0;
+                        indexBox = 0;
                     }
 
                     ad.SetActive(true);
@@ -116,10 +116,10 @@ public class CreateMap : MonoBehaviour
                     if (bn == 1)
                     {
                         // The upper bound of the thin block's height grows with the pool cursor.
-                        // At checkBox 700, 700 / 70 + 1 = 11, so the height is 2 to 10. Blocks
+                        // At indexBox 700, 700 / 70 + 1 = 11, so the height is 2 to 10. Blocks
                         // taken later from the pool therefore get taller.
                         ad.transform.localScale = new Vector3(UnityEngine.Random.Range(2, 4),
-                            UnityEngine.Random.Range(2, ((int) (checkBox / 70) + 1)),
+                            UnityEngine.Random.Range(2, ((int) (indexBox / 70) + 1)),
                             UnityEngine.Random.Range(2, 4));
                     }
                     else
@@ -252,11 +252,11 @@ public class CreateMap : MonoBehaviour
 
                 // The same ring cursor as in Create, shared with it. Both methods continue from
                 // wherever the other left off.
-                var ad = boxList[checkBox];
-                checkBox += 1;
-                if (checkBox == boxList.Count)
+                var ad = boxList[indexBox];
+                indexBox += 1;
+                if (indexBox == boxList.Count)
                 {
-                    checkBox = 0;
+                    indexBox = 0;
                 }
 
                 ad.SetActive(true);
@@ -884,11 +884,11 @@ public class CreateMap : MonoBehaviour
                             ad.transform.localScale = (new Vector3(UnityEngine.Random.Range(24, 30),
                                 UnityEngine.Random.Range(50, 200),
                                 UnityEngine.Random.Range(8, 30)));
-                            // checkBox has already moved past ad, so checkBox - 1 is ad itself and
-                            // checkBox - 2, counted round the ring, is the block placed just before
+                            // indexBox has already moved past ad, so indexBox - 1 is ad itself and
+                            // indexBox - 2, counted round the ring, is the block placed just before
                             // it in this row. That earlier block is reshaped to sit on top of the
                             // tall one as a cap.
-                            int d = checkBox - 2;
+                            int d = indexBox - 2;
                             if (d < 0)
                             {
                                 d += boxList.Count;
