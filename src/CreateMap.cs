@@ -17,7 +17,7 @@ public class CreateMap : MonoBehaviour
     private int indexBox;
     private int indexItem;
     List<GameObject> boxList = new List<GameObject>();
-    List<GameObject> item = new List<GameObject>();
+    List<GameObject> itemList = new List<GameObject>();
     private int checkFalse;
     private int M2;
     private int AMcheck;
@@ -46,7 +46,7 @@ public class CreateMap : MonoBehaviour
         // The pickup ring holds 20, which matches the limit GetItem checks against itemAtive.
         for (int t = 0; t < 20; t++)
         {
-            item.Add(Instantiate(boxitem));
+            itemList.Add(Instantiate(boxitem));
         }
 
         // Player.Instance must already exist when Start runs, because the target and the first row
@@ -73,9 +73,9 @@ public class CreateMap : MonoBehaviour
         ctratemain = true;
         // Replay hides all pickups but leaves the blocks active. The rebuilt rows reuse them from
         // the pool ring.
-        for (int t = 0; t < item.Count; t++)
+        for (int t = 0; t < itemList.Count; t++)
         {
-            item[t].SetActive(false);
+            itemList[t].SetActive(false);
         }
 
         // Replay draws the stage the same way the stage change in CreateOnPlay does. This keeps
@@ -173,13 +173,13 @@ public class CreateMap : MonoBehaviour
         if (itemAtive <= 20)
         {
             itemAtive++;
-            item[indexItem].transform.position = pos;
+            itemList[indexItem].transform.position = pos;
             // Translate moves along the item's own axes, so this random lift of -20 to 39 units is
             // vertical only while the item is unrotated.
-            item[indexItem].transform.Translate(0, UnityEngine.Random.Range(-20, 40), 0);
-            item[indexItem].SetActive(true);
+            itemList[indexItem].transform.Translate(0, UnityEngine.Random.Range(-20, 40), 0);
+            itemList[indexItem].SetActive(true);
             indexItem++;
-            if (indexItem == item.Count)
+            if (indexItem == itemList.Count)
             {
                 indexItem = 0;
             }
