@@ -25,7 +25,7 @@ public class CreateMap : MonoBehaviour
     Vector3 posMaps22;
     float timeCount;
     bool ctratemain = true;
-    private int ran = 21;
+    private int stage = 21;
     private Vector3 VT = new Vector3(0, 0, 0);
     private float rCicle = 100;
 
@@ -80,7 +80,7 @@ public class CreateMap : MonoBehaviour
 
         // Replay draws the stage the same way the stage change in CreateOnPlay does. This keeps
         // the first stage after a replay as random as the later ones.
-        ran = UnityEngine.Random.Range(0, 33);
+        stage = UnityEngine.Random.Range(0, 33);
         Create();
     }
 
@@ -206,12 +206,12 @@ public class CreateMap : MonoBehaviour
                 Player.Instance.SpeedMove = 2;
             // The integer Random.Range excludes its upper bound, so this draws 0 to 32, which is
             // one value for each case in the switch.
-            ran = UnityEngine.Random.Range(0, 33);
+            stage = UnityEngine.Random.Range(0, 33);
         }
 
         vt.y = this.taget.transform.position.y - 15;
-        if (ran == 20 || ran == 28 || ran == 29 || ran == 30 || ran == 31 || ran == 32 || ran == 19 || ran == 18 ||
-            ran == 17)
+        if (stage == 20 || stage == 28 || stage == 29 || stage == 30 || stage == 31 || stage == 32 || stage == 19 ||
+            stage == 18 || stage == 17)
         {
             // posMaps17 records where this row starts, for the ring stages only. Because vt.x is
             // player x - 180, the ring centre posMaps17.x + 180 used in those cases lines up with
@@ -221,13 +221,13 @@ public class CreateMap : MonoBehaviour
 
         // Stages 22 and 23 pick a new random cluster centre on every row. It lies ahead of the row
         // (z + 25) and within a 350-wide, 250-tall window.
-        if (ran == 22 || ran == 23)
+        if (stage == 22 || stage == 23)
         {
             posMaps22 = new Vector3(UnityEngine.Random.Range(vt.x, vt.x + 350),
                 UnityEngine.Random.Range(vt.y - 100, vt.y + 150), vt.z + 25);
         }
 
-        if (ran == 24 || ran == 25 || ran == 26)
+        if (stage == 24 || stage == 25 || stage == 26)
         {
             // Stages 24 to 26 keep each cluster centre for 5 rows, so a single formation builds up
             // in depth before a new one is picked. A stage change starts on AMcheck 0 and a replay
@@ -266,7 +266,7 @@ public class CreateMap : MonoBehaviour
                 // the case has rotated the block yet. Any new Rotate or LookAt must come after the
                 // Translate calls that expect world directions.
                 ad.transform.eulerAngles = VT;
-                switch (ran)
+                switch (stage)
                 {
                     case 0:
                         int bn = UnityEngine.Random.Range(1, 4);
