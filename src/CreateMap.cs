@@ -26,7 +26,6 @@ public class CreateMap : MonoBehaviour
     float timeCount;
     bool ctratemain = true;
     private int stage = 21;
-    private Vector3 VT = new Vector3(0, 0, 0);
     private float rCicle = 100;
 
     // Start is called before the first frame update
@@ -170,7 +169,7 @@ public class CreateMap : MonoBehaviour
     /// </summary>
     void GetItem(Vector3 pos)
     {
-        if (itemAtive <= 20)
+        if (itemAtive <= itemList.Count)
         {
             itemAtive++;
             itemList[indexItem].transform.position = pos;
@@ -265,7 +264,7 @@ public class CreateMap : MonoBehaviour
                 // local space, so the offsets below move along world axes only while nothing in
                 // the case has rotated the block yet. Any new Rotate or LookAt must come after the
                 // Translate calls that expect world directions.
-                ad.transform.eulerAngles = VT;
+                ad.transform.eulerAngles = Vector3.zero;
                 switch (stage)
                 {
                     case 0:
