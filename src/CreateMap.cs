@@ -87,7 +87,7 @@ public class CreateMap : MonoBehaviour
     {
         // The starting area is built 15 units below the player's current height. CreateOnPlay uses
         // the same offset so the opening rows and the generated rows line up.
-        vt.y = this.taget.transform.position.y - 15;
+        vt.y = taget.transform.position.y - 15;
         for (int t = 0; t < 17; t++)
         {
             {
@@ -156,7 +156,7 @@ public class CreateMap : MonoBehaviour
         // Only one row is added per frame, and each row moves the threshold 12 units further,
         // matching the 12-unit row spacing in z. If the player covers more than 12 units in a
         // single frame, the rows catch up over the following frames.
-        if (this.taget.transform.position.z >= PointJump)
+        if (taget.transform.position.z >= PointJump)
         {
             CreateOnPlay();
             PointJump += 12;
@@ -189,7 +189,7 @@ public class CreateMap : MonoBehaviour
     {
         // Each new row is centred on the player's current x. The 30 columns at 12 units apart run
         // from x - 180 to x + 168, so the course follows the player sideways.
-        vt.x = this.taget.transform.position.x - 180;
+        vt.x = taget.transform.position.x - 180;
         // AMcheck counts the rows since the current stage began, from 1 to 359 while the rows are
         // built, and 0 on the row that starts a new stage. Most of the stage shapes below ramp in
         // or out on this value, so its range is 0 to 359.
@@ -208,7 +208,7 @@ public class CreateMap : MonoBehaviour
             stage = UnityEngine.Random.Range(0, 33);
         }
 
-        vt.y = this.taget.transform.position.y - 15;
+        vt.y = taget.transform.position.y - 15;
         if (stage == 20 || stage == 28 || stage == 29 || stage == 30 || stage == 31 || stage == 32 || stage == 19 ||
             stage == 18 || stage == 17)
         {
@@ -1211,7 +1211,7 @@ public class CreateMap : MonoBehaviour
                         // plane. The Rotate(90, 0, 0) that follows pitches the block so its local
                         // up axis points at the centre instead, which makes its flat top face the
                         // tunnel axis.
-                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, this.vt.z));
+                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
                         ad.transform.Rotate(90, 0, 0);
 
                         break;
@@ -1269,7 +1269,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, this.vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
                         break;
@@ -1334,7 +1334,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, this.vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
 
@@ -1636,7 +1636,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, this.vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
 
@@ -1697,7 +1697,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, this.vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
 
@@ -1766,7 +1766,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, this.vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
                             ad.transform.Rotate(UnityEngine.Random.Range(0, 360),
                             UnityEngine.Random.Range(0, 360), Random.Range(0, 360));
                         }
@@ -1804,7 +1804,7 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = new Vector3(Mathf.Cos(timeCount) * rCicle,
                             Mathf.Sin(timeCount) * rCicle, ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y + 20, 0);
-                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y + 20, this.vt.z));
+                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y + 20, vt.z));
                         ad.transform.Rotate(90, 0, 0);
                         // The last block of the stage sets the radius to 70 for the next time a
                         // ring stage reads rCicle. OnReplay sets it back to 100.
@@ -1914,7 +1914,7 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = new Vector3(Mathf.Cos(timeCount) * (rCicle),
                             Mathf.Sin(timeCount) * (rCicle), ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y + 20, 0);
-                        ad.transform.LookAt(new Vector3(posMaps17.x + 120, posMaps17.y + 20, this.vt.z));
+                        ad.transform.LookAt(new Vector3(posMaps17.x + 120, posMaps17.y + 20, vt.z));
                         ad.transform.Rotate(UnityEngine.Random.Range(0, 360),
                             UnityEngine.Random.Range(0, 360), Random.Range(0, 360));
                         if (AMcheck == 359 && t == 29)
