@@ -118,7 +118,7 @@ public class CreateMap : MonoBehaviour
                         // At indexBox 700, 700 / 70 + 1 = 11, so the height is 2 to 10. Blocks
                         // taken later from the pool therefore get taller.
                         ad.transform.localScale = new Vector3(UnityEngine.Random.Range(2, 4),
-                            UnityEngine.Random.Range(2, ((int) (indexBox / 70) + 1)),
+                            UnityEngine.Random.Range(2, indexBox / 70 + 1),
                             UnityEngine.Random.Range(2, 4));
                     }
                     else

@@ -108,7 +108,7 @@ public class Player : MonoBehaviour
             // Straight-line distance from the start divided by 100 and truncated, so 250 units
             // scores 2.
             Uimanager.Instance.score = (int)(Vector3.Distance(lastPost, transform.position) / 100);
-            Uimanager.Instance.transform.GetChild(0).GetComponent<Animator>().SetBool("lost", speedRotay < 300 ? true : false);
+            Uimanager.Instance.transform.GetChild(0).GetComponent<Animator>().SetBool("lost", speedRotay < 300);
         if (speedRotay <= 0 && !isDie)
             {
                 SoundManager.Instance.enspeed.Play();
