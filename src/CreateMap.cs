@@ -23,7 +23,7 @@ public class CreateMap : MonoBehaviour
     private int AMcheck;
     Vector3 posMaps17;
     Vector3 posMaps22;
-    float timeCount;
+    float angleRing;
     bool ctratemain = true;
     private int stage = 21;
     private float rCicle = 100;
@@ -61,14 +61,14 @@ public class CreateMap : MonoBehaviour
     public void OnReplay()
     {
         // Replay starts x at -60, the same as the initial vt, but leaves vt.z as it was.
-        // PointJump, AMcheck, rCicle, timeCount and the creation flag are reset so the next stage
+        // PointJump, AMcheck, rCicle, angleRing and the creation flag are reset so the next stage
         // ramps from its beginning.
         vt = new Vector3(-60, 0, 0);
         taget = Player.Instance.transform;
         PointJump = taget.position.z + 150;
         AMcheck = 0;
         rCicle = 100;
-        timeCount = 0;
+        angleRing = 0;
         ctratemain = true;
         // Replay hides all pickups but leaves the blocks active. The rebuilt rows reuse them from
         // the pool ring.
@@ -1185,18 +1185,18 @@ public class CreateMap : MonoBehaviour
                                 UnityEngine.Random.Range(30, 40 + AMcheck / 10));
                         }
 
-                        // timeCount is the angle in radians along the ring. It is never wrapped
+                        // angleRing is the angle in radians along the ring. It is never wrapped
                         // and is only cleared by OnReplay, so it keeps growing across rows and
                         // stages. Adding t spaces the boxes unevenly: 0, 1, 3, 6, and so on.
-                        timeCount += t;
+                        angleRing += t;
                         // Stages 17, 18, 19, 20, 28, 29, 30, 31 and 32 wrap the row into a ring
                         // around the player's path. The position is set absolutely on a circle
                         // about the world origin, and the Translate below then moves that circle's
                         // centre to (posMaps17.x + 180, posMaps17.y). The radius shrinks with
                         // stage progress because AMcheck / 5 is integer division: at AMcheck 100
                         // it is 100 - 20 = 80, and at AMcheck 359 it is 100 - 71 = 29.
-                        ad.transform.position = new Vector3(Mathf.Cos(timeCount) * (100 - (AMcheck / 5)),
-                            Mathf.Sin(timeCount) * (100 - (AMcheck / 5)), ad.transform.position.z);
+                        ad.transform.position = new Vector3(Mathf.Cos(angleRing) * (100 - (AMcheck / 5)),
+                            Mathf.Sin(angleRing) * (100 - (AMcheck / 5)), ad.transform.position.z);
                         // The extra lift only applies when AMcheck exceeds 490.
                         if (AMcheck > 490)
                         {
@@ -1232,9 +1232,9 @@ public class CreateMap : MonoBehaviour
 
                         // Stage 18 builds the same ring as stage 17 but leaves the blocks
                         // unrotated, so their faces keep the world orientation.
-                        timeCount += t;
-                        ad.transform.position = new Vector3(Mathf.Cos(timeCount) * (100 - (AMcheck / 5)),
-                            Mathf.Sin(timeCount) * (100 - (AMcheck / 5)), ad.transform.position.z);
+                        angleRing += t;
+                        ad.transform.position = new Vector3(Mathf.Cos(angleRing) * (100 - (AMcheck / 5)),
+                            Mathf.Sin(angleRing) * (100 - (AMcheck / 5)), ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
 
                         break;
@@ -1243,7 +1243,7 @@ public class CreateMap : MonoBehaviour
                         {
                             // t / 2 is integer division, so pairs of columns add the same step, 0,
                             // 0, 1, 1, 2 and so on, which packs the ring tighter than in stage 17.
-                            timeCount += t / 2;
+                            angleRing += t / 2;
                             // ctt sets which columns become scattered plates: every 2nd column
                             // until row 299, then every 3rd. It only applies on every 5th row. ctt
                             // is held at 2 or more so the modulus is never zero.
@@ -1256,16 +1256,16 @@ public class CreateMap : MonoBehaviour
                                     2,
                                     UnityEngine.Random.Range(5, 50)));
                                 var gcong2 = UnityEngine.Random.Range(0, 90);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong2,
-                                    Mathf.Sin(timeCount) * gcong2, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
+                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
                             }
                             else
                             {
                                 ad.transform.localScale = (new Vector3(35,
                                     16,
                                     35));
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * (100 - (AMcheck / 5)),
-                                    Mathf.Sin(timeCount) * (100 - (AMcheck / 5)), ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * (100 - (AMcheck / 5)),
+                                    Mathf.Sin(angleRing) * (100 - (AMcheck / 5)), ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1298,7 +1298,7 @@ public class CreateMap : MonoBehaviour
                         else
                         {
                             bn = UnityEngine.Random.Range(1, 3);
-                            timeCount += t / 2;
+                            angleRing += t / 2;
                             // Before row 280 the scale grows with the stage through integer
                             // division. It is 0 until row 30, so the y check resets it to 1. From
                             // row 60 (x of 2 and more) it is replaced by random sizes capped at
@@ -1322,15 +1322,15 @@ public class CreateMap : MonoBehaviour
                             if (bn == 1)
                             {
                                 float gcong = UnityEngine.Random.Range(0, 10);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong,
-                                    Mathf.Sin(timeCount) * gcong, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
+                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
                                 ad.transform.Translate(0, 0, UnityEngine.Random.Range(-20, 20));
                             }
                             else
                             {
                                 float gcong2 = UnityEngine.Random.Range(0, (AMcheck / 3));
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong2,
-                                    Mathf.Sin(timeCount) * gcong2, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
+                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1604,7 +1604,7 @@ public class CreateMap : MonoBehaviour
                         else
                         {
                             bn = UnityEngine.Random.Range(1, 3);
-                            timeCount += t / 2;
+                            angleRing += t / 2;
                             // Until row 30 the width is 0, and the check sets it to 2. After that
                             // the width is random, up to AMcheck / 10.
                             ad.transform.localScale = new Vector3(AMcheck / 30, 1,
@@ -1623,16 +1623,16 @@ public class CreateMap : MonoBehaviour
                             if (bn == 1)
                             {
                                 float gcong = UnityEngine.Random.Range(0, 10);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong,
-                                    Mathf.Sin(timeCount) * gcong, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
+                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
                             }
                             else
                             {
                                 // The float cast keeps the fractional part, so the spread radius
                                 // grows smoothly, up to about 140 at row 280.
                                 float gcong2 = UnityEngine.Random.Range(0, (float) AMcheck / 2);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong2,
-                                    Mathf.Sin(timeCount) * gcong2, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
+                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1667,7 +1667,7 @@ public class CreateMap : MonoBehaviour
                         else
                         {
                             bn = UnityEngine.Random.Range(1, 3);
-                            timeCount += t / 2;
+                            angleRing += t / 2;
                             ad.transform.localScale = new Vector3(AMcheck / 30,
                                 UnityEngine.Random.Range(1, 10)
                                 ,
@@ -1686,14 +1686,14 @@ public class CreateMap : MonoBehaviour
                             if (bn == 1)
                             {
                                 float gcong = UnityEngine.Random.Range(0, 15);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong,
-                                    Mathf.Sin(timeCount) * gcong, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
+                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
                             }
                             else
                             {
                                 float gcong2 = UnityEngine.Random.Range(0, (float) AMcheck / 2.5f);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong2,
-                                    Mathf.Sin(timeCount) * gcong2, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
+                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1733,7 +1733,7 @@ public class CreateMap : MonoBehaviour
                         else
                         {
                             bn = UnityEngine.Random.Range(1, 3);
-                            timeCount += t / 2;
+                            angleRing += t / 2;
                             // Integer division makes these scales 0 in early rows, and the check
                             // replaces them with a unit cube. Once x reaches 0.5, the else branch
                             // replaces it with random sizes up to AMcheck / 15.
@@ -1755,14 +1755,14 @@ public class CreateMap : MonoBehaviour
                             if (bn == 1)
                             {
                                 float gcong = UnityEngine.Random.Range(0, 5);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong,
-                                    Mathf.Sin(timeCount) * gcong, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
+                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
                             }
                             else
                             {
                                 float gcong2 = UnityEngine.Random.Range(0, (float) AMcheck / 1.8f);
-                                ad.transform.position = new Vector3(Mathf.Cos(timeCount) * gcong2,
-                                    Mathf.Sin(timeCount) * gcong2, ad.transform.position.z);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
+                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1780,7 +1780,7 @@ public class CreateMap : MonoBehaviour
                             new Vector3(UnityEngine.Random.Range(12, 25), UnityEngine.Random.Range(8, 16),
                                 UnityEngine.Random.Range(12, 25));
 
-                        timeCount += t;
+                        angleRing += t;
                         // In stages 31 and 32 the ring radius comes from rCicle, which shrinks by
                         // 1.6 once per row during the first 50 rows while it is above 20. Starting
                         // from 100, it reaches 100 - 49 * 1.6 = 21.6 by row 49.
@@ -1801,8 +1801,8 @@ public class CreateMap : MonoBehaviour
                                     UnityEngine.Random.Range(30, 50));
                         }
 
-                        ad.transform.position = new Vector3(Mathf.Cos(timeCount) * rCicle,
-                            Mathf.Sin(timeCount) * rCicle, ad.transform.position.z);
+                        ad.transform.position = new Vector3(Mathf.Cos(angleRing) * rCicle,
+                            Mathf.Sin(angleRing) * rCicle, ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y + 20, 0);
                         ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y + 20, vt.z));
                         ad.transform.Rotate(90, 0, 0);
@@ -1899,7 +1899,7 @@ public class CreateMap : MonoBehaviour
                                 UnityEngine.Random.Range(10, 25));
                         }
 
-                        timeCount += t;
+                        angleRing += t;
                         // Stage 31 uses the same shrinking radius as stage 32. Its LookAt target
                         // is 60 units to the side of the ring centre, but the free Rotate after it
                         // sets a random final orientation anyway.
@@ -1911,8 +1911,8 @@ public class CreateMap : MonoBehaviour
                                 UnityEngine.Random.Range(20, 30));
                         }
 
-                        ad.transform.position = new Vector3(Mathf.Cos(timeCount) * (rCicle),
-                            Mathf.Sin(timeCount) * (rCicle), ad.transform.position.z);
+                        ad.transform.position = new Vector3(Mathf.Cos(angleRing) * (rCicle),
+                            Mathf.Sin(angleRing) * (rCicle), ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y + 20, 0);
                         ad.transform.LookAt(new Vector3(posMaps17.x + 120, posMaps17.y + 20, vt.z));
                         ad.transform.Rotate(UnityEngine.Random.Range(0, 360),
