@@ -8,7 +8,7 @@ public class CreateMap : MonoBehaviour
     public static CreateMap instance;
     public GameObject box;
     public GameObject boxitem;
-    private Vector3 vt = new Vector3(-60, -24, 0);
+    private Vector3 posRow = new Vector3(-60, -24, 0);
     private Transform taget;
 
     private float checkDistin;
@@ -60,10 +60,10 @@ public class CreateMap : MonoBehaviour
 
     public void OnReplay()
     {
-        // Replay starts x at -60, the same as the initial vt, but leaves vt.z as it was.
+        // Replay starts posRow again at x -60 and z 0, as its initial value does.
         // PointJump, AMcheck, rCicle, angleRing and the creation flag are reset so the next stage
         // ramps from its beginning.
-        vt = new Vector3(-60, 0, 0);
+        posRow = new Vector3(-60, 0, 0);
         taget = Player.Instance.transform;
         PointJump = taget.position.z + 150;
         AMcheck = 0;
@@ -87,7 +87,7 @@ public class CreateMap : MonoBehaviour
     {
         // The starting area is built 15 units below the player's current height. CreateOnPlay uses
         // the same offset so the opening rows and the generated rows line up.
-        vt.y = taget.transform.position.y - 15;
+        posRow.y = taget.transform.position.y - 15;
         for (int t = 0; t < 17; t++)
         {
             {
@@ -105,7 +105,7 @@ public class CreateMap : MonoBehaviour
                     }
 
                     ad.SetActive(true);
-                    ad.transform.position = vt;
+                    ad.transform.position = posRow;
                     ad.transform.eulerAngles = Vector3.zero;
                     // The integer Range(1, 20) yields 1 to 19, so roughly one block in 19 becomes
                     // a small thin block and the rest are broad floor slabs. The same "bn == 1 is
@@ -128,13 +128,13 @@ public class CreateMap : MonoBehaviour
                             UnityEngine.Random.Range(15, 25));
                     }
 
-                    vt.x += 12;
+                    posRow.x += 12;
                 }
 
                 // One row of 30 columns advances x by 30 * 12 = 360, so subtracting 360 returns to
                 // the row's first column. The next row then starts 12 units further in z.
-                vt.x = vt.x - 360;
-                vt.z += 12;
+                posRow.x = posRow.x - 360;
+                posRow.z += 12;
             }
         }
 
@@ -189,7 +189,7 @@ public class CreateMap : MonoBehaviour
     {
         // Each new row is centred on the player's current x. The 30 columns at 12 units apart run
         // from x - 180 to x + 168, so the course follows the player sideways.
-        vt.x = taget.transform.position.x - 180;
+        posRow.x = taget.transform.position.x - 180;
         // AMcheck counts the rows since the current stage began, from 1 to 359 while the rows are
         // built, and 0 on the row that starts a new stage. Most of the stage shapes below ramp in
         // or out on this value, so its range is 0 to 359.
@@ -208,22 +208,22 @@ public class CreateMap : MonoBehaviour
             stage = UnityEngine.Random.Range(0, 33);
         }
 
-        vt.y = taget.transform.position.y - 15;
+        posRow.y = taget.transform.position.y - 15;
         if (stage == 20 || stage == 28 || stage == 29 || stage == 30 || stage == 31 || stage == 32 || stage == 19 ||
             stage == 18 || stage == 17)
         {
-            // posMaps17 records where this row starts, for the ring stages only. Because vt.x is
-            // player x - 180, the ring centre posMaps17.x + 180 used in those cases lines up with
-            // the player's x at the time the row was built.
-            posMaps17 = vt;
+            // posMaps17 records where this row starts, for the ring stages only. Because posRow.x
+            // is player x - 180, the ring centre posMaps17.x + 180 used in those cases lines up
+            // with the player's x at the time the row was built.
+            posMaps17 = posRow;
         }
 
         // Stages 22 and 23 pick a new random cluster centre on every row. It lies ahead of the row
         // (z + 25) and within a 350-wide, 250-tall window.
         if (stage == 22 || stage == 23)
         {
-            posMaps22 = new Vector3(UnityEngine.Random.Range(vt.x, vt.x + 350),
-                UnityEngine.Random.Range(vt.y - 100, vt.y + 150), vt.z + 25);
+            posMaps22 = new Vector3(UnityEngine.Random.Range(posRow.x, posRow.x + 350),
+                UnityEngine.Random.Range(posRow.y - 100, posRow.y + 150), posRow.z + 25);
         }
 
         if (stage == 24 || stage == 25 || stage == 26)
@@ -232,8 +232,8 @@ public class CreateMap : MonoBehaviour
             // in depth before a new one is picked. A stage change starts on AMcheck 0 and a replay
             // on 1, so both pick a centre on their first row.
             if (AMcheck == 1 || AMcheck % 5 == 0)
-                posMaps22 = new Vector3(UnityEngine.Random.Range(vt.x + 50, vt.x + 250),
-                    UnityEngine.Random.Range(vt.y - 40, vt.y + 80), vt.z + 30);
+                posMaps22 = new Vector3(UnityEngine.Random.Range(posRow.x + 50, posRow.x + 250),
+                    UnityEngine.Random.Range(posRow.y - 40, posRow.y + 80), posRow.z + 30);
         }
 
         for (int x = 0; x < 1; x++)
@@ -246,7 +246,7 @@ public class CreateMap : MonoBehaviour
                 // column's base position.
                 if (ctIte == t && AMcheck % 7 == 0)
                 {
-                    GetItem(vt);
+                    GetItem(posRow);
                 }
 
                 // The same ring cursor as in Create, shared with it. Both methods continue from
@@ -259,7 +259,7 @@ public class CreateMap : MonoBehaviour
                 }
 
                 ad.SetActive(true);
-                ad.transform.position = vt;
+                ad.transform.position = posRow;
                 // Every block's rotation is cleared before its stage runs. Translate works in
                 // local space, so the offsets below move along world axes only while nothing in
                 // the case has rotated the block yet. Any new Rotate or LookAt must come after the
@@ -942,13 +942,13 @@ public class CreateMap : MonoBehaviour
                                 UnityEngine.Random.Range(18, 28)));
                         }
 
-                        // Stages 14 and 15 use a fixed pivot for the whole row. vt.x has already
-                        // advanced 12 * t by this column, so vt.x - 12t + 180 always equals the
-                        // row start + 180, which is the player's x. The row is rotated AMcheck * 3
-                        // degrees about z, so each successive row turns 3 degrees further, giving
-                        // a full twist every 120 rows.
-                        ad.transform.RotateAround(new Vector3(vt.x - (t * 12) + 180, vt.y, vt.z), new Vector3(0, 0, 10),
-                            AMcheck * 3);
+                        // Stages 14 and 15 use a fixed pivot for the whole row. posRow.x has
+                        // already advanced 12 * t by this column, so posRow.x - 12t + 180 always
+                        // equals the row start + 180, which is the player's x. The row is rotated
+                        // AMcheck * 3 degrees about z, so each successive row turns 3 degrees
+                        // further, giving a full twist every 120 rows.
+                        ad.transform.RotateAround(new Vector3(posRow.x - (t * 12) + 180, posRow.y, posRow.z),
+                            new Vector3(0, 0, 10), AMcheck * 3);
 
                         break;
                     case 15:
@@ -987,8 +987,8 @@ public class CreateMap : MonoBehaviour
                                 UnityEngine.Random.Range(22, 33)));
                         }
 
-                        ad.transform.RotateAround(new Vector3(vt.x - (t * 12) + 180, vt.y, vt.z), new Vector3(0, 0, 10),
-                            AMcheck * 3);
+                        ad.transform.RotateAround(new Vector3(posRow.x - (t * 12) + 180, posRow.y, posRow.z),
+                            new Vector3(0, 0, 10), AMcheck * 3);
                         break;
 
                     case 16:
@@ -1211,7 +1211,7 @@ public class CreateMap : MonoBehaviour
                         // plane. The Rotate(90, 0, 0) that follows pitches the block so its local
                         // up axis points at the centre instead, which makes its flat top face the
                         // tunnel axis.
-                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
+                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, posRow.z));
                         ad.transform.Rotate(90, 0, 0);
 
                         break;
@@ -1269,7 +1269,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, posRow.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
                         break;
@@ -1334,7 +1334,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, posRow.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
 
@@ -1636,7 +1636,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, posRow.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
 
@@ -1697,7 +1697,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, posRow.z));
                             ad.transform.Rotate(90, 0, 0);
                         }
 
@@ -1766,7 +1766,7 @@ public class CreateMap : MonoBehaviour
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
-                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, vt.z));
+                            ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y, posRow.z));
                             ad.transform.Rotate(UnityEngine.Random.Range(0, 360),
                             UnityEngine.Random.Range(0, 360), Random.Range(0, 360));
                         }
@@ -1804,7 +1804,7 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = new Vector3(Mathf.Cos(angleRing) * rCicle,
                             Mathf.Sin(angleRing) * rCicle, ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y + 20, 0);
-                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y + 20, vt.z));
+                        ad.transform.LookAt(new Vector3(posMaps17.x + 180, posMaps17.y + 20, posRow.z));
                         ad.transform.Rotate(90, 0, 0);
                         // The last block of the stage sets the radius to 70 for the next time a
                         // ring stage reads rCicle. OnReplay sets it back to 100.
@@ -1822,7 +1822,7 @@ public class CreateMap : MonoBehaviour
                             if (AMcheck < 100)
                             {
                                 ad.transform.eulerAngles = Vector3.zero;
-                                ad.transform.position = vt;
+                                ad.transform.position = posRow;
                                 ad.transform.localScale = new Vector3(5, 5, 10);
                                 ad.transform.Translate(180, 20, 0);
                                 ad.transform.Translate(UnityEngine.Random.Range(-10, 10),
@@ -1832,7 +1832,7 @@ public class CreateMap : MonoBehaviour
                             if (AMcheck > 100 && AMcheck < 110)
                             {
                                 ad.transform.eulerAngles = Vector3.zero;
-                                ad.transform.position = vt;
+                                ad.transform.position = posRow;
                                 ad.transform.localScale = new Vector3(100, 3, 3);
                                 ad.transform.Translate(180, 20, 0);
                             }
@@ -1840,7 +1840,7 @@ public class CreateMap : MonoBehaviour
                             if (AMcheck > 110 && AMcheck < 120)
                             {
                                 ad.transform.eulerAngles = Vector3.zero;
-                                ad.transform.position = vt;
+                                ad.transform.position = posRow;
                                 ad.transform.localScale = new Vector3(3, 300, 3);
                                 ad.transform.Translate(180, 20, 0);
                             }
@@ -1848,7 +1848,7 @@ public class CreateMap : MonoBehaviour
                             if (AMcheck > 125 && AMcheck < 225)
                             {
                                 ad.transform.eulerAngles = Vector3.zero;
-                                ad.transform.position = vt;
+                                ad.transform.position = posRow;
                                 ad.transform.localScale = new Vector3(100, 3, 3);
                                 ad.transform.Translate(180, 20, 0);
                                 // RotateAround the block's own position spins it in place. AMcheck
@@ -1865,7 +1865,7 @@ public class CreateMap : MonoBehaviour
                             if (t == 0 && AMcheck > 125 && AMcheck < 350)
                             {
                                 ad.transform.eulerAngles = Vector3.zero;
-                                ad.transform.position = vt;
+                                ad.transform.position = posRow;
                                 ad.transform.localScale = new Vector3(100, 3, 3);
                                 ad.transform.Translate(180, 20, 0);
                                 ad.transform.RotateAround(ad.transform.position, new Vector3(0, 0, 10), AMcheck * 15);
@@ -1874,7 +1874,7 @@ public class CreateMap : MonoBehaviour
                             if (t == 10 && AMcheck > 225 && AMcheck < 350)
                             {
                                 ad.transform.eulerAngles = Vector3.zero;
-                                ad.transform.position = vt;
+                                ad.transform.position = posRow;
                                 ad.transform.localScale = new Vector3(100, 3, 3);
                                 ad.transform.Translate(58, 20, 0);
                                 ad.transform.RotateAround(ad.transform.position, new Vector3(0, 0, 10),
@@ -1914,7 +1914,7 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = new Vector3(Mathf.Cos(angleRing) * (rCicle),
                             Mathf.Sin(angleRing) * (rCicle), ad.transform.position.z);
                         ad.transform.Translate(posMaps17.x + 180, posMaps17.y + 20, 0);
-                        ad.transform.LookAt(new Vector3(posMaps17.x + 120, posMaps17.y + 20, vt.z));
+                        ad.transform.LookAt(new Vector3(posMaps17.x + 120, posMaps17.y + 20, posRow.z));
                         ad.transform.Rotate(UnityEngine.Random.Range(0, 360),
                             UnityEngine.Random.Range(0, 360), Random.Range(0, 360));
                         if (AMcheck == 359 && t == 29)
@@ -1928,15 +1928,15 @@ public class CreateMap : MonoBehaviour
 
                 // Every column advances 12 in x whatever the stage did to the block, so the
                 // per-column offsets above are always relative to the row start + 12t.
-                vt.x += 12;
+                posRow.x += 12;
             }
 
             // Only half the row width is subtracted here. This value does not carry over, because
-            // CreateOnPlay resets vt.x from the player's position at the start of every call.
-            vt.x = vt.x - 180;
+            // CreateOnPlay resets posRow.x from the player's position at the start of every call.
+            posRow.x = posRow.x - 180;
             // Each generated row lies 12 units further in z, which is the same step Update adds to
             // PointJump.
-            vt.z += 12;
+            posRow.z += 12;
         }
     }
 
