@@ -238,13 +238,13 @@ public class CreateMap : MonoBehaviour
 
         for (int x = 0; x < 1; x++)
         {
-            int ctIte = Random.Range(10, 20);
+            int itemColumn = Random.Range(10, 20);
             for (int t = 0; t < 30; t++)
             {
                 // A pickup is placed on every 7th row of the stage, at one column chosen between
                 // 10 and 19. It is placed before the column's block is moved, so it sits on the
                 // column's base position.
-                if (ctIte == t && AMcheck % 7 == 0)
+                if (itemColumn == t && AMcheck % 7 == 0)
                 {
                     GetItem(posRow);
                 }
@@ -1244,20 +1244,20 @@ public class CreateMap : MonoBehaviour
                             // t / 2 is integer division, so pairs of columns add the same step, 0,
                             // 0, 1, 1, 2 and so on, which packs the ring tighter than in stage 17.
                             angleRing += t / 2;
-                            // ctt sets which columns become scattered plates: every 2nd column
-                            // until row 299, then every 3rd. It only applies on every 5th row. ctt
-                            // is held at 2 or more so the modulus is never zero.
-                            var ctt = AMcheck / 100;
-                            if (ctt < 2) ctt = 2;
+                            // plateStep sets which columns become scattered plates: every 2nd
+                            // column until row 299, then every 3rd. It only applies on every 5th
+                            // row. plateStep is held at 2 or more so the modulus is never zero.
+                            var plateStep = AMcheck / 100;
+                            if (plateStep < 2) plateStep = 2;
 
-                            if (t % ctt == 0 && AMcheck % 5 == 0)
+                            if (t % plateStep == 0 && AMcheck % 5 == 0)
                             {
                                 ad.transform.localScale = (new Vector3(UnityEngine.Random.Range(5, 20),
                                     2,
                                     UnityEngine.Random.Range(5, 50)));
-                                var gcong2 = UnityEngine.Random.Range(0, 90);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
-                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
+                                var radiusSpread = UnityEngine.Random.Range(0, 90);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radiusSpread,
+                                    Mathf.Sin(angleRing) * radiusSpread, ad.transform.position.z);
                             }
                             else
                             {
@@ -1321,16 +1321,16 @@ public class CreateMap : MonoBehaviour
                             // widens as the stage goes on.
                             if (bn == 1)
                             {
-                                float gcong = UnityEngine.Random.Range(0, 10);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
-                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
+                                float radius = UnityEngine.Random.Range(0, 10);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radius,
+                                    Mathf.Sin(angleRing) * radius, ad.transform.position.z);
                                 ad.transform.Translate(0, 0, UnityEngine.Random.Range(-20, 20));
                             }
                             else
                             {
-                                float gcong2 = UnityEngine.Random.Range(0, (AMcheck / 3));
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
-                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
+                                float radiusSpread = UnityEngine.Random.Range(0, (AMcheck / 3));
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radiusSpread,
+                                    Mathf.Sin(angleRing) * radiusSpread, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1456,18 +1456,18 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = posMaps22;
                         // Each block picks one of three scatter radii, about 20, 35 or 70 units.
                         // This gives a dense core with a looser shell.
-                        int ad1 = UnityEngine.Random.Range(0, 3);
-                        if (ad1 == 0)
+                        int scatter = UnityEngine.Random.Range(0, 3);
+                        if (scatter == 0)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-20, 20),
                                 UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20));
                         }
-                        else if (ad1 == 1)
+                        else if (scatter == 1)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-35, 35),
                                 UnityEngine.Random.Range(-35, 35), UnityEngine.Random.Range(-35, 35));
                         }
-                        else if (ad1 == 2)
+                        else if (scatter == 2)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-70, 70),
                                 UnityEngine.Random.Range(-70, 70), UnityEngine.Random.Range(-70, 70));
@@ -1487,18 +1487,18 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = new Vector3(ad.transform.position.x - (4 * t) + 120,
                             ad.transform.position.y + 20, ad.transform.position.z);
                         ad.transform.position = posMaps22;
-                        ad1 = UnityEngine.Random.Range(0, 3);
-                        if (ad1 == 0)
+                        scatter = UnityEngine.Random.Range(0, 3);
+                        if (scatter == 0)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-25, 25),
                                 UnityEngine.Random.Range(-25, 25), UnityEngine.Random.Range(-25, 25));
                         }
-                        else if (ad1 == 1)
+                        else if (scatter == 1)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-40, 40),
                                 UnityEngine.Random.Range(-40, 40), UnityEngine.Random.Range(-40, 40));
                         }
-                        else if (ad1 == 2)
+                        else if (scatter == 2)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-70, 70),
                                 UnityEngine.Random.Range(-70, 70), UnityEngine.Random.Range(-60, 60));
@@ -1517,18 +1517,18 @@ public class CreateMap : MonoBehaviour
                         ad.transform.position = new Vector3(ad.transform.position.x - (4 * t) + 120,
                             ad.transform.position.y + 20, ad.transform.position.z);
                         ad.transform.position = posMaps22;
-                        ad1 = UnityEngine.Random.Range(0, 3);
-                        if (ad1 == 0)
+                        scatter = UnityEngine.Random.Range(0, 3);
+                        if (scatter == 0)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-25, 25),
                                 UnityEngine.Random.Range(-25, 25), UnityEngine.Random.Range(-25, 25));
                         }
-                        else if (ad1 == 1)
+                        else if (scatter == 1)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-35, 35),
                                 UnityEngine.Random.Range(-35, 35), UnityEngine.Random.Range(-35, 35));
                         }
-                        else if (ad1 == 2)
+                        else if (scatter == 2)
                         {
                             ad.transform.Translate(UnityEngine.Random.Range(-80, 80),
                                 UnityEngine.Random.Range(-80, 80), UnityEngine.Random.Range(-80, 80));
@@ -1622,17 +1622,17 @@ public class CreateMap : MonoBehaviour
 
                             if (bn == 1)
                             {
-                                float gcong = UnityEngine.Random.Range(0, 10);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
-                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
+                                float radius = UnityEngine.Random.Range(0, 10);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radius,
+                                    Mathf.Sin(angleRing) * radius, ad.transform.position.z);
                             }
                             else
                             {
                                 // The float cast keeps the fractional part, so the spread radius
                                 // grows smoothly, up to about 140 at row 280.
-                                float gcong2 = UnityEngine.Random.Range(0, (float) AMcheck / 2);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
-                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
+                                float radiusSpread = UnityEngine.Random.Range(0, (float) AMcheck / 2);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radiusSpread,
+                                    Mathf.Sin(angleRing) * radiusSpread, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1685,15 +1685,15 @@ public class CreateMap : MonoBehaviour
 
                             if (bn == 1)
                             {
-                                float gcong = UnityEngine.Random.Range(0, 15);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
-                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
+                                float radius = UnityEngine.Random.Range(0, 15);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radius,
+                                    Mathf.Sin(angleRing) * radius, ad.transform.position.z);
                             }
                             else
                             {
-                                float gcong2 = UnityEngine.Random.Range(0, (float) AMcheck / 2.5f);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
-                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
+                                float radiusSpread = UnityEngine.Random.Range(0, (float) AMcheck / 2.5f);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radiusSpread,
+                                    Mathf.Sin(angleRing) * radiusSpread, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
@@ -1754,15 +1754,15 @@ public class CreateMap : MonoBehaviour
 
                             if (bn == 1)
                             {
-                                float gcong = UnityEngine.Random.Range(0, 5);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong,
-                                    Mathf.Sin(angleRing) * gcong, ad.transform.position.z);
+                                float radius = UnityEngine.Random.Range(0, 5);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radius,
+                                    Mathf.Sin(angleRing) * radius, ad.transform.position.z);
                             }
                             else
                             {
-                                float gcong2 = UnityEngine.Random.Range(0, (float) AMcheck / 1.8f);
-                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * gcong2,
-                                    Mathf.Sin(angleRing) * gcong2, ad.transform.position.z);
+                                float radiusSpread = UnityEngine.Random.Range(0, (float) AMcheck / 1.8f);
+                                ad.transform.position = new Vector3(Mathf.Cos(angleRing) * radiusSpread,
+                                    Mathf.Sin(angleRing) * radiusSpread, ad.transform.position.z);
                             }
 
                             ad.transform.Translate(posMaps17.x + 180, posMaps17.y, 0);
