@@ -16,7 +16,7 @@ public class Player : MonoBehaviour
     [HideInInspector]
     public bool isDie =true;
     public static Player Instance;
-    private Vector3 lastPost;
+    private Vector3 startPost;
     /// <summary>
     /// The speed gauge starts at 1000 and is capped at 3000. Items refill it, time drains it, and
     /// reaching zero ends the run.
@@ -48,7 +48,7 @@ public class Player : MonoBehaviour
         // from it as the steering input.
         postJointict = jointickObject.GetComponent<RectTransform>().position;
      
-        lastPost = transform.position;
+        startPost = transform.position;
         rb = GetComponent<Rigidbody>();
         child = transform.GetChild(0).gameObject;
       
@@ -107,7 +107,7 @@ public class Player : MonoBehaviour
             }
             // Straight-line distance from the start divided by 100 and truncated, so 250 units
             // scores 2.
-            Uimanager.Instance.score = (int)(Vector3.Distance(lastPost, transform.position) / 100);
+            Uimanager.Instance.score = (int)(Vector3.Distance(startPost, transform.position) / 100);
             Uimanager.Instance.transform.GetChild(0).GetComponent<Animator>().SetBool("lost", speedRotay < 300);
         if (speedRotay <= 0 && !isDie)
             {
