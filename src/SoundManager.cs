@@ -15,7 +15,7 @@ public class SoundManager : MonoBehaviour
     public AudioSource enspeed;
     public List<AudioSource> score = new List<AudioSource>();
     public AudioSource newBest;
-    int i =0;
+    int indexScore =0;
     public GameObject imSound;
     private void Awake()
     {
@@ -28,16 +28,16 @@ public class SoundManager : MonoBehaviour
         CheckSound();
     }
     /// <summary>
-    /// Plays the score sources in turn; i wraps to 0 after the last one, so the list needs at least
-    /// one entry.
+    /// Plays the score sources in turn; indexScore wraps to 0 after the last one, so the list needs
+    /// at least one entry.
     /// </summary>
     public void GetSoundScore()
     {
-        score[i].Play();
-        i++;
-        if(i == score.Count)
+        score[indexScore].Play();
+        indexScore++;
+        if(indexScore == score.Count)
         {
-            i = 0;
+            indexScore = 0;
         }
     }
     void CheckSound()
