@@ -1,4 +1,4 @@
-// One test for each job in JOBS.md, played through the example's commands.
+// One test for each job the game does, played through the example's commands.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -8,7 +8,7 @@ using Vector3 = UnityEngine.Vector3;
 public class JobTests : Play
 {
     [Fact]
-    public void J1_Opening_ShowsStoredBestAndAppliesStoredSound()
+    public void Opening_ShowsStoredBestAndAppliesStoredSound()
     {
         PlayerPrefs.SetInt("BEST", 7);
         PlayerPrefs.SetInt("SOUND", 0);
@@ -19,7 +19,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J2_Play_FliesForwardDrainsTheGaugeAndEasesTheNeedle()
+    public void Play_FliesForwardDrainsTheGaugeAndEasesTheNeedle()
     {
         Run("play");
         Run("wait 0.2");
@@ -34,7 +34,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J3_Steer_TheHandleSetsSidewaysAndVerticalVelocityAndTilt()
+    public void Steer_TheHandleSetsSidewaysAndVerticalVelocityAndTilt()
     {
         Run("play");
         Run("drag 20 -10");
@@ -47,7 +47,7 @@ public class JobTests : Play
     static Vector3 Round(Vector3 v) => new Vector3(MathF.Round(v.x), MathF.Round(v.y), MathF.Round(v.z));
 
     [Fact]
-    public void J4_Course_StartsWith34RowsAndAddsARowEach12UnitsCentredOnTheCraft()
+    public void Course_StartsWith34RowsAndAddsARowEach12UnitsCentredOnTheCraft()
     {
         Assert.Equal(1000, Blocks().Length);
         Assert.Equal(34, Blocks().Select(b => b.transform.position.z).Distinct().Count());
@@ -61,7 +61,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J5_Boosts_FlyingThroughAPickupRefillsTheGauge()
+    public void Boosts_FlyingThroughAPickupRefillsTheGauge()
     {
         Run("play");
         var pickup = NextPickup();
@@ -83,7 +83,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J6_LowGauge_SetsLostUnder300()
+    public void LowGauge_SetsLostUnder300()
     {
         Run("play");
         Craft.speedRotay = 310;
@@ -94,7 +94,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J7_Crash_TouchingABlockEndsTheRun()
+    public void Crash_TouchingABlockEndsTheRun()
     {
         Run("play");
         Run("drag 0 -50");
@@ -110,7 +110,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J8_EmptyGauge_EndsTheRun()
+    public void EmptyGauge_EndsTheRun()
     {
         Run("play");
         Craft.speedRotay = 10;
@@ -121,7 +121,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J9_EndScreen_CountsTheScoreUpIn15StepsAndSavesANewBest()
+    public void EndScreen_CountsTheScoreUpIn15StepsAndSavesANewBest()
     {
         Run("play");
         Die(16);
@@ -144,7 +144,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J10_FullScreenAd_ShowsOnADeathPastTheLimitsAndLoadsTheNext()
+    public void FullScreenAd_ShowsOnADeathPastTheLimitsAndLoadsTheNext()
     {
         Ui.countdie = 1;
         Ui.scoredie = 0;
@@ -152,7 +152,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J11_Replay_RestartsTheRunFromTheStart()
+    public void Replay_RestartsTheRunFromTheStart()
     {
         Run("play");
         Run("drag 30 30");
@@ -175,7 +175,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J12_SoundButton_FlipsAndKeepsTheSetting()
+    public void SoundButton_FlipsAndKeepsTheSetting()
     {
         Run("sound");
         Assert.Equal(0, PlayerPrefs.GetInt("SOUND"));
@@ -189,7 +189,7 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void J13_Camera_KeepsItsOffsetToTheCraft()
+    public void Camera_KeepsItsOffsetToTheCraft()
     {
         Run("play");
         Run("drag 30 20");
